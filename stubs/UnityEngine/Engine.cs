@@ -15,7 +15,7 @@ namespace UnityEngine
 
 		public static readonly List<GameObject> objects = new List<GameObject> ();
 		public static readonly List<string> output = new List<string> ();
-		// What the last OnGUI pass drew.
+		// What the last frame's OnGUI pass drew.
 		public static readonly List<string> textures = new List<string> ();
 		public static readonly List<(Rect rect, string style)> buttons = new List<(Rect rect, string style)> ();
 		public static int level { get; private set; }
@@ -109,10 +109,13 @@ namespace UnityEngine
 				if (wait.at <= time && waits.Remove (wait) && wait.owner)
 					wait.then ();
 			Send ("LateUpdate");
+			// A tap is an OnGUI pass of its own, before the pass that draws the frame.
+			if (tap != null)
+				Send ("OnGUI");
+			tap = null;
 			textures.Clear ();
 			buttons.Clear ();
 			Send ("OnGUI");
-			tap = null;
 			foreach (var gameObject in doomed.ToArray ())
 				Remove (gameObject);
 			doomed.Clear ();

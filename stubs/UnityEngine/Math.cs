@@ -33,7 +33,7 @@ namespace UnityEngine
 
 		public override string ToString ()
 		{
-			return string.Format (System.Globalization.CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##})", x, y, z);
+			return string.Format (System.Globalization.CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##})", Math.Round (x, 2) + 0.0, Math.Round (y, 2) + 0.0, Math.Round (z, 2) + 0.0);
 		}
 	}
 
@@ -99,8 +99,7 @@ namespace UnityEngine
 
 		static float Degrees (double radians)
 		{
-			var degrees = (float)(radians / Mathf.Deg2Rad) % 360f;
-			return degrees < 0 ? degrees + 360f : degrees;
+			return ((float)(radians / Mathf.Deg2Rad) % 360f + 360f) % 360f;
 		}
 	}
 
