@@ -10,8 +10,8 @@ public class driftarenaspawncone : MonoBehaviour {
 	}
 	void spawncone(){
 		Vector3 spawnposition = new Vector3 (Random.Range (-140f,-20f),Random.Range(0.6f,1.15f),Random.Range(-50f,10f));
-		// The count is shared by all cones, so at most 20 replacements spawn. This class never
-		// resets the static.
+		// The count is shared by all cones, so at most 20 replacements spawn. friftarenPlaerCAR
+		// resets it when the round starts.
 		if (numberofcones <= 19) {//how many cones in the game
 			Instantiate (conespawn, spawnposition, Quaternion.identity);
 		}

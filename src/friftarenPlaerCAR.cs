@@ -33,6 +33,7 @@ public class friftarenPlaerCAR : MonoBehaviour {
 	/// one-shot ad flags are set again here.
 	/// </summary>
 	void Start () {
+		driftarenaspawncone.numberofcones = 0;
 		Time.timeScale=1;
 		pauseclick = true;
 		levelfailed = false;

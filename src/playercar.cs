@@ -28,6 +28,7 @@ public class playercar : MonoBehaviour {
 	public bool pauseAd = true;
 
 	void Start () {
+		spawncones.numberofcones = 0;
 		Time.timeScale=1;
 		pauseclick = true;
 		levelfailed = false;

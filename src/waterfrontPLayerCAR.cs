@@ -21,6 +21,7 @@ public class waterfrontPLayerCAR : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		waterfrontspancones.numberofcones = 0;
 		// Resets the time scale because the previous scene may have left it at 0.1.
 		Time.timeScale = 1;
 		pauseclick = true;
