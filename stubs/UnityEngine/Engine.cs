@@ -201,7 +201,7 @@ namespace UnityEngine
 		{
 			foreach (var gameObject in objects.ToArray ())
 				foreach (var component in gameObject.components.ToArray ()) {
-					if (!gameObject.activeInHierarchy || !gameObject || !(component is MonoBehaviour behaviour))
+					if (!gameObject.activeInHierarchy || !(component is MonoBehaviour behaviour))
 						continue;
 					if (message == "Awake") {
 						if (behaviour.awoken)
