@@ -22,7 +22,7 @@ public class JobTests : Play
 	public void CarSelectionShowsOneCarAndStoresIt ()
 	{
 		Do ("tap play", "tap right", "tap right");
-		Assert.Equal (new[] { "car3" }, Engine.objects.Where (o => o.activeInHierarchy && o.name.StartsWith ("car")).Select (o => o.name));
+		Assert.Equal (new[] { "car3" }, Active ("car"));
 		Do ("tap next");
 		Assert.Equal (2, Engine.level);
 		Assert.Equal (3, PlayerPrefs.GetInt ("Car"));
@@ -59,7 +59,7 @@ public class JobTests : Play
 	public void LevelShowsTheSavedCarAndAppliesTheSavedControls (string scheme, int controller)
 	{
 		Do ("tap play", "tap right", "tap right", "tap next", "tap " + scheme, "tap next", "tap mode1");
-		Assert.Equal (new[] { "car3", "cam3" }, Engine.objects.Where (o => o.activeInHierarchy && o.name.StartsWith ("ca")).Select (o => o.name));
+		Assert.Equal (new[] { "car3", "cam3" }, Active ("ca"));
 		Assert.Equal (controller, RCC_MobileButtons.controller);
 		Assert.Equal (new[] { scheme == "tilt", scheme == "wheel", scheme == "arrows" }, new[] { controlls.Tilt, controlls.steering, controlls.arrows });
 	}
@@ -129,9 +129,9 @@ public class JobTests : Play
 	public void CheckpointShowsTheNextOne ()
 	{
 		ToLevel ("mode5");
-		Assert.Equal (new[] { "point1" }, Engine.objects.Where (o => o.activeInHierarchy && o.tag.StartsWith ("point")).Select (o => o.name));
+		Assert.Equal (new[] { "point1" }, Active ("point"));
 		Do ("hit point1");
-		Assert.Equal (new[] { "point2" }, Engine.objects.Where (o => o.activeInHierarchy && o.tag.StartsWith ("point")).Select (o => o.name));
+		Assert.Equal (new[] { "point2" }, Active ("point"));
 	}
 
 	[Fact]
@@ -166,7 +166,7 @@ public class JobTests : Play
 		ToLevel ("mode1");
 		foreach (var station in new[] { "station2", "station3", "station4", "station1", "station2" }) {
 			Do ("tap radio");
-			Assert.Equal (new[] { station }, Engine.objects.Where (o => o.activeInHierarchy && o.name.StartsWith ("station")).Select (o => o.name));
+			Assert.Equal (new[] { station }, Active ("station"));
 		}
 	}
 

@@ -47,6 +47,12 @@ public abstract class Play
 		return Find (name)?.activeInHierarchy == true;
 	}
 
+	// The active objects whose names start with that, in scene order.
+	protected static string[] Active (string prefix)
+	{
+		return Engine.objects.Where (o => o.activeInHierarchy && o.name.StartsWith (prefix)).Select (o => o.name).ToArray ();
+	}
+
 	protected static string Timer ()
 	{
 		return Find ("hud").GetComponent<UnityEngine.UI.Text> ().text;

@@ -66,7 +66,7 @@ public class RuleTests : Play
 		for (var point = 1; point <= 9; point++)
 			Do ("hit point" + point);
 		Do ("hit point1");
-		Assert.Equal (new[] { "point11" }, Engine.objects.Where (o => o.activeInHierarchy && o.tag.StartsWith ("point")).Select (o => o.name));
+		Assert.Equal (new[] { "point11" }, Active ("point"));
 	}
 
 	[Fact]
