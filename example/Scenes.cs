@@ -132,11 +132,14 @@ public static class Scenes
 		Engine.Set (cone.AddComponent<TCone> (), "conespawn", prefab);
 	}
 
-	// Thirty checkpoints that every car counts, and an arrow toward sixteen targets.
+	// Thirty checkpoints that every car counts, the finish mark shown after the last, and an arrow
+	// toward sixteen targets.
 	static void Checkpoints ()
 	{
 		Round<playercarFree> (180);
-		var points = Enumerable.Range (1, 30).Select (i => new GameObject ("point" + i) { tag = "point" + i }).ToArray ();
+		var finish = new GameObject ("finish");
+		finish.SetActive (false);
+		var points = Enumerable.Range (1, 30).Select (i => new GameObject ("point" + i) { tag = "point" + i }).Append (finish).ToArray ();
 		foreach (var car in Engine.objects.Where (o => o.tag == "CAR").ToArray ())
 			car.AddComponent<maincar> ().points = points;
 		var arrow = new GameObject ("arrow").AddComponent<ArrowDirection1> ();

@@ -126,12 +126,16 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void CheckpointShowsTheNextOne ()
+	public void CheckpointShowsTheNextOneUpToTheFinish ()
 	{
 		ToLevel ("mode5");
 		Assert.Equal (new[] { "point1" }, Active ("point"));
 		Do ("hit point1");
 		Assert.Equal (new[] { "point2" }, Active ("point"));
+		for (var i = 2; i <= 30; i++)
+			Do ("hit point" + i);
+		Assert.Empty (Active ("point"));
+		Assert.Equal (new[] { "finish" }, Active ("finish"));
 	}
 
 	[Fact]
