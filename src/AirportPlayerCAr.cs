@@ -53,9 +53,9 @@ public class AirportPlayerCAr : MonoBehaviour
 
 	void Update () {
 
-		// deltaTime is scaled, so the clock still runs at a tenth of the speed while paused or
-		// after the level ends.
-		startime -= Time.deltaTime;
+		// The clock stops while the pause or cleared screen shows; after a fail it keeps falling.
+		if (!levelpause && !levelclear)
+			startime -= Time.deltaTime;
 		// 125.5 shows as "2:5.50". Seconds are not zero-padded, and below zero -3 shows as
 		// "0:-3.00".
 		string minutes = ((int)startime / 60).ToString ();

@@ -233,6 +233,7 @@ public class carselection : MonoBehaviour {
 					six.SetActive(true);
 				}//RIGHT
 				if (GUI.Button (new Rect (Screen.width * 0.15f, Screen.height * 0.4f, Screen.width * 0.07f, Screen.height * 0.12f), "", carselectionskin.customStyles [2])) {
+					click.Play ();
 					istwo = false;
 					isone = false;
 					isthree = false;

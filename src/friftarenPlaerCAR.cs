@@ -47,14 +47,15 @@ public class friftarenPlaerCAR : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Worked example: startime 75.5 shows "1:15.50". After the clock runs out it keeps
-		// falling, so -0.5 shows "0:-0.50".
-		startime -=Time.deltaTime;
+		// falling, so -0.5 shows "0:-0.50". It stops while the pause or clear screen shows.
+		if (!levelpause && !levelclear)
+			startime -=Time.deltaTime;
 		string minutes = ((int)startime / 60).ToString();
 		string seconds = (startime % 60).ToString("f2");
 		timer.text = minutes + ":" + seconds;
 
 		// Any overlay mutes audio and hides the HUD canvas. Time is slowed to 0.1 rather than
-		// stopped, so Update and the countdown keep running.
+		// stopped, so Update keeps running.
 		if (levelclear || levelfailed || levelpause) {
 			AudioListener.volume = 0;
 			canvashide.SetActive (false);
@@ -98,7 +99,7 @@ public class friftarenPlaerCAR : MonoBehaviour {
 				PlayerPrefs.SetInt("clear",1);
 				ClearAd = false;
 			}
-			// Progress goes up by at most one per clear, and only while the stored value is below
+			// Progress goes up by at most one per OnGUI pass, and only while the stored value is below
 			// the current build index. Replaying earlier levels leaves it unchanged.
 			if (PlayerPrefs.GetInt("leveldone")<Application.loadedLevel){
 				PlayerPrefs.SetInt("leveldone",PlayerPrefs.GetInt("leveldone")+1);

@@ -25,8 +25,8 @@ public class pause : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// While paused, this script does not change timeScale. The unpaused branch forces it back
-		// to 1 every frame, so anything else that slows time gets overridden.
+		// The pause button slows time to 0.1. The unpaused branch forces it back to 1 every frame,
+		// so anything else that slows time gets overridden.
 		if (pausebtn) {
 			hidecanvas.SetActive(false);
 		    AudioListener.volume = 0;
@@ -47,6 +47,7 @@ public class pause : MonoBehaviour {
 			
 			if (GUI.Button(new Rect(Screen.width * 0.05f, Screen.height * 0.4f, Screen.width * 0.05f, Screen.height * 0.08f),string.Empty,mskin.customStyles[15])){
 				pausebtn = true;
+				Time.timeScale = 0.1f;
 				click = false;
 			}
 		}

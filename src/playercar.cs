@@ -41,13 +41,14 @@ public class playercar : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Worked example: startime 125 shows "2:5.00". Seconds are not zero-padded, and the
-		// display turns negative after time runs out.
-		startime -=Time.deltaTime;
+		// display turns negative after time runs out. It stops while the pause or clear screen shows.
+		if (!levelpause && !levelclear)
+			startime -=Time.deltaTime;
 		string minutes = ((int)startime / 60).ToString();
 		string seconds = (startime % 60).ToString("f2");
 		timer.text = minutes + ":" + seconds;
 
-		// Time is slowed to 0.1, not frozen, so the countdown continues while an overlay shows.
+		// Time is slowed to 0.1, not frozen, while an overlay shows.
 		// This branch also undoes any timeScale set in OnGUI on the next frame.
 		if (levelclear || levelfailed || levelpause) {
 			AudioListener.volume = 0;

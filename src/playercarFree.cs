@@ -38,8 +38,9 @@ public class playercarFree : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		// Time.deltaTime is scaled, so the countdown slows to a tenth while a screen is shown.
-		startime = startime - Time.deltaTime;
+		// The countdown stops while the pause or clear screen is shown.
+		if (levelpause == false && levelclear == false)
+			startime = startime - Time.deltaTime;
 		// Example: startime 125.5 gives "2" and "5.50", shown as 2:5.50; seconds are not zero
 		// padded.
 		string minutes = ((int)startime / 60).ToString();

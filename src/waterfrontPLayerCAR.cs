@@ -39,8 +39,9 @@ public class waterfrontPLayerCAR : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// Scaled time makes the countdown slow to a tenth under an overlay.
-		startime = startime - Time.deltaTime;
+		// The countdown stops while the pause or clear screen shows.
+		if (levelpause == false && levelclear == false)
+			startime = startime - Time.deltaTime;
 
 		// Example: 61.25 shows as 1:1.25.
 		string minutes = ((int)startime / 60).ToString();

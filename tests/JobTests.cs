@@ -64,7 +64,8 @@ public class JobTests : Play
 		Assert.Equal (new[] { scheme == "tilt", scheme == "wheel", scheme == "arrows" }, new[] { controlls.Tilt, controlls.steering, controlls.arrows });
 	}
 
-	// Each cone round: clear at 19 cones, retry starts afresh, pause and resume, fail at time out.
+	// Each cone round: clear at 19 cones, retry starts afresh, pause and resume, fail at time out;
+	// the clock stops while the clear or pause screen shows.
 	[Theory]
 	[InlineData ("mode1", 4, "spawncones", 120)]
 	[InlineData ("mode2", 5, "driftarenaspawncone", 90)]
@@ -76,7 +77,7 @@ public class JobTests : Play
 		Assert.Equal (level, Engine.level);
 		Assert.StartsWith ((seconds - 1) / 60 + ":" + (seconds - 1) % 60 + ".", Timer ());
 		Hit ("cone", 19);
-		Do ("wait 0.5");
+		Do ("wait " + seconds * 10);
 		Assert.Equal (new[] { "clear" }, Engine.textures);
 		Assert.Equal (new[] { "nextlevel", "retry", "home", "radio" }, buttons);
 		Assert.Equal (1, PlayerPrefs.GetInt ("clear"));
@@ -87,7 +88,7 @@ public class JobTests : Play
 		Assert.Empty (Engine.textures);
 		Assert.Equal (0, (int)typeof (spawncones).Assembly.GetType (spawner).GetField ("numberofcones").GetValue (null));
 
-		Do ("tap pause", "wait 0.1");
+		Do ("tap pause", "wait " + seconds * 10);
 		Assert.Equal (new[] { "paused" }, Engine.textures);
 		Assert.Equal (new[] { "resume", "retry", "home", "radio" }, buttons);
 		Assert.Equal (1, PlayerPrefs.GetInt ("Intestritial"));
@@ -112,7 +113,7 @@ public class JobTests : Play
 		ToLevel ("mode5");
 		Do ("wait 60");
 		Assert.StartsWith ("1:59.", Timer ());
-		Do ("tap pause");
+		Do ("tap pause", "wait 1800");
 		Assert.Equal (new[] { "resume", "retry", "home", "radio" }, buttons);
 		Do ("tap retry");
 		Assert.StartsWith ("2:", Timer ());
@@ -154,7 +155,7 @@ public class JobTests : Play
 		ToLevel ("mode6");
 		Do ("tap pause", "wait 0.1");
 		Assert.Equal (new[] { "resume", "restart", "home", "radio" }, buttons);
-		Assert.Equal ((1, 0f, false), (PlayerPrefs.GetInt ("level_ads"), AudioListener.volume, Shown ("hud")));
+		Assert.Equal ((1, 0f, false, 0.1f), (PlayerPrefs.GetInt ("level_ads"), AudioListener.volume, Shown ("hud"), Time.timeScale));
 		Do ("tap resume", "wait 0.1");
 		Assert.Equal ((1f, true), (AudioListener.volume, Shown ("hud")));
 		var loads = Engine.loads;
