@@ -78,7 +78,7 @@ public class AirportPlayerCAr : MonoBehaviour
 
 			canvashide.SetActive (true);
 
-			Time.timeScale = 01;
+			Time.timeScale = 1;
 
 		}
 		if (startime <= 0) {

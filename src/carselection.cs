@@ -62,7 +62,7 @@ public class carselection : MonoBehaviour {
 		if (GUI.Button (new Rect (Screen.width * 0.77f, Screen.height * 0.9f, Screen.width * 0.23f, Screen.height * 0.12f), "", carselectionskin.customStyles[16])) {
 			click.Play ();
 			// LoadScene takes effect on the next frame, so the PlayerPrefs writes below still
-			// finish before scene 2 starts and reads "Car".
+			// finish before scene 2 starts; the levels read "Car".
 			Handheld.StartActivityIndicator ();
 			SceneManager.LoadScene (2);
 			// Only one flag is true, so exactly one value is stored and saved.

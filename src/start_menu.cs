@@ -95,7 +95,7 @@ public class start_menu : MonoBehaviour
 				mySource.PlayOneShot(mySound);
 				// Shows a loading spinner, since LoadScene blocks while the level loads.
 				Handheld.StartActivityIndicator();
-				// Build index 1 is the first level.
+				// Build index 1 is the car selection.
 				SceneManager.LoadScene(1);
             }
 
